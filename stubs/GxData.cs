@@ -9,11 +9,6 @@ using GeneXus.Application;
 using Npgsql;
 using NpgsqlTypes;
 
-namespace GeneXus.Data { }
-namespace GeneXus.Data.NTier.ADO { }
-namespace GeneXus.Db { }
-namespace GeneXus.Cache { }
-
 namespace GeneXus.Data.NTier
 {
    public class GxSmartCacheProvider

@@ -92,7 +92,6 @@ namespace GeneXus.Programs {
       private int edtCAEEstado_Enabled ;
       private int subGridcae_alta_caesasignados_Visible ;
       private int edtCAEEmpresaInstalacionId_Enabled ;
-      private int edtCAEEmpresaInstalacionId_Visible ;
       private int A389CAEInstalacionDNumero ;
       private int edtCAEInstalacionDNumero_Enabled ;
       private int A390CAEInstalacionHNumero ;

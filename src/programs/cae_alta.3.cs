@@ -6,6 +6,8 @@ using GeneXus.Utils;
 namespace GeneXus.Programs {
    public partial class cae_alta : GXDataArea, System.Web.SessionState.IRequiresSessionState
    {
+      private int edtCAEEmpresaInstalacionId_Visible ;
+
       protected void dyncall( string sGXDynURL )
       {
          /* Object without web components */
