@@ -1,6 +1,7 @@
 /* Stand-in for the GeneXus client script gxgral.js, which is not available here: only what the CAE page needs.
    The handlers the generated HTML names do nothing, except Enter, and an edit in a grid row runs its gxoch1
-   code, which marks the row as modified (nIsMod_112_<row>) so that the server saves it. */
+   code, which marks the row as modified (nIsMod_112_<row>) so that the server saves it. A stored row that can
+   be changed gets a checkbox that marks it deleted (nRcdDeleted_112_<row>). */
 var gx = {
    evt: {
       onfocus: function () {}, onblur: function () {}, onchange: function () {}, onkeyup: function () {},
@@ -24,4 +25,17 @@ var gx = {
 document.addEventListener("change", function (event) {
    var code = event.target.getAttribute && event.target.getAttribute("gxoch1");
    if (code) new Function(code)();
+});
+document.addEventListener("DOMContentLoaded", function () {
+   var marks = document.querySelectorAll('input[name^="nRcdDeleted_112_"]');
+   Array.prototype.forEach.call(marks, function (mark) {
+      var row = mark.name.substring("nRcdDeleted_112_".length);
+      var exists = document.getElementsByName("nRcdExists_112_" + row)[0], edit = document.getElementById("CAEINSTALACIONHNUMERO_" + row);
+      if (!exists || exists.value == "0" || !edit || edit.readOnly) return;
+      var box = document.createElement("input");
+      box.type = "checkbox";
+      box.title = "Eliminar";
+      box.onchange = function () { mark.value = box.checked ? "1" : "0"; };
+      edit.closest("tr").appendChild(document.createElement("td")).appendChild(box);
+   });
 });
