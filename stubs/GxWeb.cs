@@ -4,7 +4,6 @@
    submit buttons named _EventName whose value is their event (e.g. "EENTER."). */
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Text;
 using System.Web;
 using System.Web.Script.Serialization;

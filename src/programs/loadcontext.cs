@@ -10,14 +10,6 @@ namespace GeneXus.Programs {
          this.context = context;
       }
 
-      public void execute( out SdtContext aP0_Context )
-      {
-         this.AV8Context = new SdtContext(context) ;
-         initialize();
-         executePrivate();
-         aP0_Context=this.AV8Context;
-      }
-
       public SdtContext executeUdp( )
       {
          this.AV8Context = new SdtContext(context) ;

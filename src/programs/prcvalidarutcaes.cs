@@ -13,7 +13,6 @@ namespace GeneXus.Programs {
       {
          this.AV8CAERucE = aP0_CAERucE;
          this.AV9Error = 0 ;
-         initialize();
          executePrivate();
          aP1_Error=this.AV9Error;
       }
@@ -29,11 +28,6 @@ namespace GeneXus.Programs {
          {
             AV9Error = 0;
          }
-      }
-
-      public void initialize( )
-      {
-         AV10Context = new SdtContext(context);
       }
 
       private short AV9Error ;
