@@ -1,7 +1,7 @@
 /* Stand-in for the GeneXus client script gxgral.js, which is not available here: only what the CAE page needs.
    The handlers the generated HTML names do nothing, except Enter, and an edit in a grid row runs its gxoch1
    code, which marks the row as modified (nIsMod_112_<row>) so that the server saves it. A stored row that can
-   be changed gets a checkbox that marks it deleted (nRcdDeleted_112_<row>). */
+   be changed gets a checkbox that marks it deleted (nRcdDeleted_112_<row>). Cancelar is a reset button. */
 var gx = {
    evt: {
       onfocus: function () {}, onblur: function () {}, onchange: function () {}, onkeyup: function () {},
@@ -27,6 +27,14 @@ document.addEventListener("change", function (event) {
    if (code) new Function(code)();
 });
 document.addEventListener("DOMContentLoaded", function () {
+   /* Cancelar (event ECANCEL.) resets the form, the hidden row marks included, to what it was loaded with, without posting. */
+   var hiddens = Array.prototype.map.call(document.querySelectorAll('input[type="hidden"]'), function (h) { return [h, h.value]; });
+   document.addEventListener("click", function (event) {
+      if (event.target.value != "ECANCEL." || !event.target.form) return;
+      event.preventDefault();
+      event.target.form.reset();
+      hiddens.forEach(function (h) { h[0].value = h[1]; });
+   });
    var marks = document.querySelectorAll('input[name^="nRcdDeleted_112_"]');
    Array.prototype.forEach.call(marks, function (mark) {
       var row = mark.name.substring("nRcdDeleted_112_".length);
