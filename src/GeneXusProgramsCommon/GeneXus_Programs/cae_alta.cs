@@ -41,7 +41,7 @@ namespace GeneXus.Programs {
                RcdFound18 = 1 ;
             }
          }
-         pr_default.close(3);
+         pr_default.close(7);
       }
 
       protected void move_previous( )
@@ -70,7 +70,7 @@ namespace GeneXus.Programs {
                RcdFound18 = 1 ;
             }
          }
-         pr_default.close(2);
+         pr_default.close(8);
       }
 
       protected void btn_enter( )
