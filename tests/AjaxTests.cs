@@ -1,4 +1,4 @@
-// Jobs 9 to 12: the AJAX calls of the page (branch combo, RUT check, new grid rows, events) and dyncall.
+// The AJAX calls of the page (branch combo, RUT check, new grid rows, events) and dyncall.
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;

@@ -1,4 +1,4 @@
-// Job 8: the toolbar's first / previous / next / last, in key order.
+// The toolbar's first / previous / next / last, in key order.
 using Xunit;
 using static CaeAlta.Tests.Pages;
 

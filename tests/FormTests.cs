@@ -1,4 +1,4 @@
-// Jobs 2 and 7: the new-CAE form (its parameters, the company's branch setting) and the read-only display.
+// The new-CAE form (its parameters, the company's branch setting) and the read-only display.
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;

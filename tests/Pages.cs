@@ -10,7 +10,7 @@ namespace CaeAlta.Tests
    {
       public const string Rut = "211234560018", Key = Rut + ",111,A,1";
 
-      // The good CAE of the brief: two grid rows, INST1 1..500 and INST2 501..1000.
+      // A good CAE: two grid rows, INST1 1..500 and INST2 501..1000.
       public static readonly string[] Good = { "CAERUCE=" + Rut, "CAETCFE=111", "CAESERIE=A", "CAEDNRO=1", "CAEHNRO=1000", "CAENA=90012345678",
          "CAEFA=01/03/24", "CAEFVD=01/03/26", "CAESUCURSALDGICOD=1",
          "CAEEMPRESAINSTALACIONID_0001=INST1", "CAEINSTALACIONDNUMERO_0001=1", "CAEINSTALACIONHNUMERO_0001=500", "CAEINSTALACIONUAS_0001=0", "nIsMod_112_0001=1",

@@ -1,4 +1,4 @@
-// Jobs 3 to 6: insert, its validation rules, update of the CAE and its grid rows, delete.
+// Insert, its validation rules, update of the CAE and its grid rows, delete.
 using System;
 using Xunit;
 using static CaeAlta.Tests.Pages;

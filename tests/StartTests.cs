@@ -1,4 +1,4 @@
-// Job 1: the README's start command prepares the database, builds and serves the form through nginx and fastcgi-mono-server4.
+// The README's start command prepares the database, builds and serves the form through nginx and fastcgi-mono-server4.
 using System.Diagnostics;
 using System.IO;
 using System.Net;

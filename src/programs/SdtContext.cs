@@ -38,7 +38,7 @@ namespace GeneXus.Programs {
          }
 
          set {
-            gxTv_SdtContext_Empresaid = (long)(value);
+            gxTv_SdtContext_Empresaid = value;
          }
 
       }
@@ -50,7 +50,7 @@ namespace GeneXus.Programs {
          }
 
          set {
-            gxTv_SdtContext_Empresarut = (long)(value);
+            gxTv_SdtContext_Empresarut = value;
          }
 
       }
@@ -62,7 +62,7 @@ namespace GeneXus.Programs {
          }
 
          set {
-            gxTv_SdtContext_Caesporsucursal = (string)(value);
+            gxTv_SdtContext_Caesporsucursal = value;
          }
 
       }
