@@ -278,7 +278,7 @@ namespace GeneXus.Programs
 
 		protected void ScanEnd0Q112( )
 		{
-			pr_default.close(1);
+			pr_default.close(20);
 		}
 
 		protected void AfterConfirm0Q112( )

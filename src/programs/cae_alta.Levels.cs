@@ -261,6 +261,7 @@ namespace GeneXus.Programs
 
          protected void ScanEnd0Q18( )
          {
+            pr_default.close(14);
          }
 
          protected void AfterConfirm0Q18( )
